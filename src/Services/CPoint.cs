@@ -1,0 +1,8 @@
+namespace RuntimeXNA.Services
+{
+    public class CPoint
+	{
+		public int x;
+		public int y;
+	}	
+}
