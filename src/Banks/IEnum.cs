@@ -1,0 +1,6 @@
+namespace RuntimeXNA.Banks
+{
+    public interface IEnum
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RuntimeXNA.Frame
+{
+    public class CLO
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace RuntimeXNA.Movements
+{
+    public abstract class CMove
+    {
+        public abstract void setAcc(int acc);
+    }
+}

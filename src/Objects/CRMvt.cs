@@ -1,0 +1,9 @@
+using RuntimeXNA.Movements;
+
+namespace RuntimeXNA.Objects
+{
+    public class CRMvt
+    {
+        public CMove rmMovement;
+    }
+}

@@ -1,0 +1,7 @@
+namespace RuntimeXNA.Params
+{
+    public class PARAM_COLOUR : CParam
+    {
+        public int color;
+    }
+}

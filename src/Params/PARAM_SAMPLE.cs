@@ -1,0 +1,7 @@
+namespace RuntimeXNA.Params
+{
+    public class PARAM_SAMPLE : CParam
+    {
+        public short sndHandle;
+    }
+}

@@ -1,0 +1,7 @@
+namespace RuntimeXNA.Params
+{
+    public class PARAM_SHORT : CParam
+    {
+        public short value;
+    }
+}

@@ -1,0 +1,6 @@
+namespace RuntimeXNA.Sprites
+{
+    public class CSprite
+    {
+    }
+}
