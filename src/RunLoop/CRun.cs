@@ -36,6 +36,14 @@ namespace RuntimeXNA.RunLoop
             rhObjectList.Add(hoPtr);
             return hoPtr;
         }
+        public void f_GameLoop()
+        {
+            foreach (CObject hoPtr in rhObjectList)
+            {
+                if (hoPtr.rom.rmMovement != null)
+                    hoPtr.rom.rmMovement.move();
+            }
+        }
         public CValue get_EventExpressionAny(CParamExpression exp)
         {
             return exp.value;
