@@ -23,14 +23,14 @@ namespace RuntimeXNA.Tests
         {
             foreach (short v in new short[] { 1, 2, -30, 40, 5, 6 })
                 w.Write(v);
-            w.Write(70000);
+            w.Write(100000);
             foreach (short v in new short[] { 8, 9, 10 })
                 w.Write(v);
             CRunApp app = new CRunApp();
             app.file = new CFile(s.ToArray());
             PARAM_POSITION p = new PARAM_POSITION();
             p.load(app);
-            Assert.Equal(new int[] { 1, 2, -30, 40, 5, 6, 70000, 8, 9, 10 },
+            Assert.Equal(new int[] { 1, 2, -30, 40, 5, 6, 100000, 8, 9, 10 },
                 new int[] { p.posOINUMParent, p.posFlags, p.posX, p.posY, p.posSlope, p.posAngle, p.posDir, p.posTypeParent, p.posOiList, p.posLayer });
         }
 
