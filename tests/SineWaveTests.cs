@@ -50,6 +50,20 @@ namespace RuntimeXNA.Tests
             waiting.rom.rmMovement.start();
             frames(1);
             Assert.Equal(1, waiting.hoX);
+
+            // Created, then reset, with speed zero: a later speed sets off along the wave
+            CObject still = sine("raldatec_sinewave", 1, 0, 90, 0);
+            CMoveExtension mvt = (CMoveExtension)still.rom.rmMovement;
+            mvt.callMovement(3545, 50);
+            frames(10);
+            Assert.Equal((10, 93), (still.hoX, still.hoY));
+            mvt.callMovement(3545, 0);
+            mvt.callMovement(3548, 0);                      // final point (0,300)
+            mvt.callMovement(3549, 300);
+            mvt.callMovement(3563, 0);
+            mvt.callMovement(3545, 50);
+            frames(10);
+            Assert.Equal((6, 110), (still.hoX, still.hoY));
         }
 
         List<(int, int)> positions(int onEnd, int setOnEnd = -1)

@@ -14,12 +14,12 @@ namespace RuntimeXNA.Movements
             r_CurrentX = (double)r_StartX;
             r_CurrentY = (double)r_StartY;
             r_CurrentAngle = m_dwStartAngle * 0.01745329251994329576923690768489;
+            r_Angle = System.Math.Atan2((double)(r_FinalY - r_StartY),
+                (double)(r_FinalX - r_StartX));
+            r_Cx = System.Math.Cos(r_Angle + 1.5707963267948966);
+            r_Cy = System.Math.Sin(r_Angle + 1.5707963267948966);
             if (r_Speed != 0)
             {
-                r_Angle = System.Math.Atan2((double)(r_FinalY - r_StartY),
-                    (double)(r_FinalX - r_StartX));
-                r_Cx = System.Math.Cos(r_Angle + 1.5707963267948966);
-                r_Cy = System.Math.Sin(r_Angle + 1.5707963267948966);
                 r_Dx = System.Math.Cos(r_Angle) * ((double)r_Speed / 50.0);
                 r_Dy = System.Math.Sin(r_Angle) * ((double)r_Speed / 50.0);
                 if (System.Math.Abs(r_Dx) > 0.0001)
@@ -413,12 +413,12 @@ namespace RuntimeXNA.Movements
             r_Speed = m_dwSpeed;
             ho.roc.rcSpeed = r_Speed;
 
+            r_Angle = System.Math.Atan2((double)(r_FinalY - r_StartY),
+                (double)(r_FinalX - r_StartX));
+            r_Cx = System.Math.Cos(r_Angle + 1.5707963267948966);
+            r_Cy = System.Math.Sin(r_Angle + 1.5707963267948966);
             if (r_Speed != 0)
             {
-                r_Angle = System.Math.Atan2((double)(r_FinalY - r_StartY),
-                    (double)(r_FinalX - r_StartX));
-                r_Cx = System.Math.Cos(r_Angle + 1.5707963267948966);
-                r_Cy = System.Math.Sin(r_Angle + 1.5707963267948966);
                 r_Dx = System.Math.Cos(r_Angle) * ((double)r_Speed / 50.0);
                 r_Dy = System.Math.Sin(r_Angle) * ((double)r_Speed / 50.0);
                 if (System.Math.Abs(r_Dx) > 0.0001)
