@@ -11,17 +11,17 @@ namespace RuntimeXNA.Movements
         {
             ho.hoX = r_StartX;
             ho.hoY = r_StartY;
-            r_CurrentX = (double)r_StartX;
-            r_CurrentY = (double)r_StartY;
+            r_CurrentX = r_StartX;
+            r_CurrentY = r_StartY;
             r_CurrentAngle = m_dwStartAngle * 0.01745329251994329576923690768489;
-            r_Angle = System.Math.Atan2((double)(r_FinalY - r_StartY),
-                (double)(r_FinalX - r_StartX));
+            r_Angle = System.Math.Atan2(r_FinalY - r_StartY,
+                r_FinalX - r_StartX);
             r_Cx = System.Math.Cos(r_Angle + 1.5707963267948966);
             r_Cy = System.Math.Sin(r_Angle + 1.5707963267948966);
             if (r_Speed != 0)
             {
-                r_Dx = System.Math.Cos(r_Angle) * ((double)r_Speed / 50.0);
-                r_Dy = System.Math.Sin(r_Angle) * ((double)r_Speed / 50.0);
+                r_Dx = System.Math.Cos(r_Angle) * (r_Speed / 50.0);
+                r_Dy = System.Math.Sin(r_Angle) * (r_Speed / 50.0);
                 if (System.Math.Abs(r_Dx) > 0.0001)
                     r_Steps = System.Math.Abs((r_FinalX - r_StartX) / r_Dx);
                 else if (System.Math.Abs(r_Dy) > 0.0001)
@@ -139,8 +139,8 @@ namespace RuntimeXNA.Movements
             ho.roc.rcSpeed=r_Speed;
             if (r_Speed != 0)
             {
-                r_Dx = System.Math.Cos(r_Angle) * ((double)r_Speed / 50.0);
-                r_Dy = System.Math.Sin(r_Angle) * ((double)r_Speed / 50.0);
+                r_Dx = System.Math.Cos(r_Angle) * (r_Speed / 50.0);
+                r_Dy = System.Math.Sin(r_Angle) * (r_Speed / 50.0);
                 if (System.Math.Abs(r_Dx) > 0.0001)
                 {
                     r_Steps = System.Math.Abs((r_FinalX - r_CurrentX) / r_Dx);
@@ -204,7 +204,7 @@ namespace RuntimeXNA.Movements
 				case CRunMvtraldatec_sinewave.A_SETANGVEL:
 					{
 						lp1 = (int)getParamDouble();
-						r_AngVel = ((double)lp1 * 0.017453292519943295) / 50;
+						r_AngVel = (lp1 * 0.017453292519943295) / 50;
 						break;
 					}
 				case CRunMvtraldatec_sinewave.A_SETSTARTANGLE:
@@ -216,7 +216,7 @@ namespace RuntimeXNA.Movements
 				case CRunMvtraldatec_sinewave.A_SETCURRENTANGLE:
 					{
 						lp1 = (int)getParamDouble();
-						r_CurrentAngle = System.Math.Max((double)lp1 * 0.017453292519943295, 0);
+						r_CurrentAngle = System.Math.Max(lp1 * 0.017453292519943295, 0);
 						break;
 					}
 				case CRunMvtraldatec_sinewave.E_SPEED:
@@ -405,22 +405,22 @@ namespace RuntimeXNA.Movements
             r_FinalY = m_dwFinalY;
             r_CurrentX = r_StartX;
             r_CurrentY = r_StartY;
-            r_Amp = (double)m_dwAmp;
-            r_AngVel = ((double)m_dwAngVel * 0.01745329251994329576923690768489) / 50;
+            r_Amp = m_dwAmp;
+            r_AngVel = (m_dwAngVel * 0.01745329251994329576923690768489) / 50;
             r_CurrentAngle = m_dwStartAngle * 0.01745329251994329576923690768489;
             r_Stopped = (m_dwFlags & MFLAG1_MOVEATSTART) == 0;
             r_OnEnd = m_dwOnEnd;
             r_Speed = m_dwSpeed;
             ho.roc.rcSpeed = r_Speed;
 
-            r_Angle = System.Math.Atan2((double)(r_FinalY - r_StartY),
-                (double)(r_FinalX - r_StartX));
+            r_Angle = System.Math.Atan2(r_FinalY - r_StartY,
+                r_FinalX - r_StartX);
             r_Cx = System.Math.Cos(r_Angle + 1.5707963267948966);
             r_Cy = System.Math.Sin(r_Angle + 1.5707963267948966);
             if (r_Speed != 0)
             {
-                r_Dx = System.Math.Cos(r_Angle) * ((double)r_Speed / 50.0);
-                r_Dy = System.Math.Sin(r_Angle) * ((double)r_Speed / 50.0);
+                r_Dx = System.Math.Cos(r_Angle) * (r_Speed / 50.0);
+                r_Dy = System.Math.Sin(r_Angle) * (r_Speed / 50.0);
                 if (System.Math.Abs(r_Dx) > 0.0001)
                     r_Steps = System.Math.Abs((r_FinalX - r_StartX) / r_Dx);
                 else if (System.Math.Abs(r_Dy) > 0.0001)
