@@ -70,7 +70,7 @@ namespace RuntimeXNA.Movements
             r_FinalY=r_StartY;
             r_StartX=tx;
             r_StartY=ty;
-            r_Angle += 3.14159265358979323846;	
+            r_Angle += System.Math.PI;	
         	
             // Recalculate
             if (r_Speed != 0)
@@ -106,7 +106,7 @@ namespace RuntimeXNA.Movements
             r_StartX=tx;
             r_StartY=ty;
             r_AngVel = -r_AngVel;
-            r_Angle += 3.14159265358979323846;	
+            r_Angle += System.Math.PI;	
         	
              // Recalculate
             if (r_Speed != 0)
@@ -302,9 +302,9 @@ namespace RuntimeXNA.Movements
             if (r_Speed != 0 && !r_Stopped && r_Steps > 0)
             {
                 if (r_CurrentAngle < 0)
-                    r_CurrentAngle += 6.28318530717958623199592693709;
-                else if (r_CurrentAngle >= 6.28318530717958623199592693709)
-                    r_CurrentAngle -= 6.28318530717958623199592693709;
+                    r_CurrentAngle += System.Math.Tau;
+                else if (r_CurrentAngle >= System.Math.Tau)
+                    r_CurrentAngle -= System.Math.Tau;
 
                 double angVel = r_AngVel;
                 if ((ho.hoAdRunHeader.rhFrame.leFlags & LEF_TIMEDMVTS) != 0)
