@@ -10,11 +10,10 @@ namespace RuntimeXNA.Actions
        {	
 		public override void execute (CRun rhPtr)
 			{
-            int i = evtOi;
-            if (i >= 4)
+            if (evtOi >= 4)
                 return;
             string name = rhPtr.get_EventExpressionString((CParamExpression)evtParams[0]);
-            rhPtr.rhApp.playerNames[i] = name;
+            rhPtr.rhApp.playerNames[evtOi] = name;
 			}
 		}
 
